@@ -101,12 +101,7 @@ namespace IXREZO.Data
 
         public bool TransDeleteByIxBatchno(long intBatchno)
         {
-            return ExecuteTrans(new (string, object[])[]
-            {
-                ("DELETE FROM payinv WHERE txnno IN (SELECT txnno FROM paytxn WHERE batchno = $1)", new object[] { intBatchno }),
-                ("DELETE FROM paytxn WHERE batchno = $1", new object[] { intBatchno }),
-                ("DELETE FROM paybatch WHERE batchno = $1", new object[] { intBatchno })
-            });
+            return ExecuteTrans([.. dlPAYTXN.BatchDeleteSteps(intBatchno), ("DELETE FROM paybatch WHERE batchno = $1", new object[] { intBatchno })]);
         }
 
         public bool UpdateByIxBatchno(bool bolSelectgen, long intBatchno)

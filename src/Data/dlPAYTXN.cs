@@ -131,11 +131,20 @@ namespace IXREZO.Data
 
         public bool TransDeleteByIxBatchno(long intBatchno)
         {
-            return ExecuteTrans(new (string, object[])[]
+            return ExecuteTrans(BatchDeleteSteps(intBatchno));
+        }
+
+        /// <summary>
+        /// The invoices of the batch's transactions, then the transactions; dlPAYBATCH adds the
+        /// batch row after them.
+        /// </summary>
+        internal static (string, object[])[] BatchDeleteSteps(long intBatchno)
+        {
+            return new (string, object[])[]
             {
                 ("DELETE FROM payinv WHERE txnno IN (SELECT txnno FROM paytxn WHERE batchno = $1)", new object[] { intBatchno }),
                 ("DELETE FROM paytxn WHERE batchno = $1", new object[] { intBatchno })
-            });
+            };
         }
     }
 }
