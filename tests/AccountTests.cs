@@ -23,9 +23,9 @@ namespace IXREZO.Tests
             return objAccount.Insert(intComno, strAccountno, "014", "Main " + strAccountno, "0001", "REF", false, true, true, true, "T1", "T2", "CH", "SAME", "OTHER", Db.Day);
         }
 
-        static void AddPartner(string strComcode, string strAccountno, string strPncode, string strProductcode)
+        static void AddPartner(long intRecno, string strComcode, string strAccountno, string strPncode, string strProductcode)
         {
-            new _blPARTNERAccLevel().Insert(0, strComcode, strAccountno, strPncode, "P", "TAX", "T", "TH", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
+            new _blPARTNERAccLevel().Insert(intRecno, strComcode, strAccountno, strPncode, "P", "TAX", "T", "TH", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
                 strProductcode, "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS");
         }
 
@@ -99,11 +99,11 @@ namespace IXREZO.Tests
         public void TransUpdateByIxRecno_CarriesAccountNumberAndChequeCodesToThePartners()
         {
             AddAccount(1, "111");
-            AddPartner("C1", "111", "P1", "SAME");
-            AddPartner("C1", "111", "P2", "OTHER");
-            AddPartner("C1", "111", "P3", "BNT");
-            AddPartner("C1", "222", "P4", "SAME");
-            AddPartner("C2", "111", "P5", "SAME");
+            AddPartner(1, "C1", "111", "P1", "SAME");
+            AddPartner(2, "C1", "111", "P2", "OTHER");
+            AddPartner(3, "C1", "111", "P3", "BNT");
+            AddPartner(4, "C1", "222", "P4", "SAME");
+            AddPartner(5, "C2", "111", "P5", "SAME");
             Assert.True(objAccount.TransUpdateByIxRecno(1, "999", "014", "New", "0001", "REF", false, true, true, true, "T1", "T2", "CH", "NS", "NO", Db.Day, 1, 1, "111", "SAME", "OTHER"));
             Assert.Equal("New", Db.Column(objAccount.SelectByPk(1, "999"), "ACCOUNTNAME"));
             _blPARTNERAccLevel objPartner = new _blPARTNERAccLevel();
@@ -113,7 +113,7 @@ namespace IXREZO.Tests
             Assert.Equal("SAME", Db.Column(objPartner.SelectByPkComcode("C2"), "PRODUCTCODE"));
 
             // P4 stands on account 222 already, so moving P4 of 999 there fails and nothing changes.
-            AddPartner("C1", "999", "P4", "NS");
+            AddPartner(6, "C1", "999", "P4", "NS");
             Assert.False(objAccount.TransUpdateByIxRecno(1, "222", "014", "Again", "0001", "REF", false, true, true, true, "T1", "T2", "CH", "NS", "NO", Db.Day, 1, 1, "999", "NS", "NO"));
             Assert.Contains("duplicate key", objAccount.strError);
             Assert.Equal("New", Db.Column(objAccount.SelectByIx(1), "ACCOUNTNAME"));
@@ -157,9 +157,9 @@ namespace IXREZO.Tests
             AddAccount(1, "111");
             AddAccount(1, "222");
             AddAccount(2, "333");
-            objRight.Insert(1, 1, 1);
-            objRight.Insert(2, 1, 2);
-            objRight.Insert(3, 3, 1);
+            objRight.Insert(2, 1, 1);
+            objRight.Insert(3, 1, 2);
+            objRight.Insert(1, 3, 1);
 
             DataTable dtRight = objRight.SelectByPkComAccUser_Right(1).Copy();
             Assert.Equal("anna,bob", Db.Column(dtRight, "LOGONNAME"));
@@ -174,10 +174,12 @@ namespace IXREZO.Tests
             Assert.Equal("333", Db.Column(dtAccounts, "ACCOUNTNO"));
             Assert.Equal("Main 333", Db.Column(dtAccounts, "ACCOUNTNAME"));
 
-            // The account's users become exactly those of the table: carl in, anna deleted, bob kept.
+            // The account's users become exactly those of the table: carl in, anna deleted, bob kept,
+            // under record numbers that the kept right of account 3 does not hold.
             dtRight.ImportRow(dtLeft.Rows[0]);
             dtRight.Select("LOGONNAME = 'anna'")[0].Delete();
             Assert.True(objRight.TransInsertPkComAccUser(1, dtRight));
+            Assert.Equal("1,2,3", Db.Column(objRight.SelectAll(), "RECNO"));
             Assert.Equal("bob,carl", Db.Column(objRight.SelectByPkComAccUser_Right(1), "LOGONNAME"));
             Assert.Equal("333", Db.Column(objRight.SelectAllRight(2, 1), "ACCOUNTNO"));
             Assert.True(objRight.TransInsertPkComAccUser(1, objRight.SelectAll(true, "", "", "", "", "", "", "")));

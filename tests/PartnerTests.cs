@@ -22,9 +22,9 @@ namespace IXREZO.Tests
                 "BNT", "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS");
         }
 
-        int AddAccLevel(string strComcode, string strAccountno, string strPncode)
+        int AddAccLevel(long intRecno, string strComcode, string strAccountno, string strPncode)
         {
-            return objAccLevel.Insert(0, strComcode, strAccountno, strPncode, "P", "TAX", "T", "TH", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
+            return objAccLevel.Insert(intRecno, strComcode, strAccountno, strPncode, "P", "TAX", "T", "TH", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
                 "BNT", "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS");
         }
 
@@ -37,11 +37,11 @@ namespace IXREZO.Tests
             Assert.Equal(1, AddPartner(7, "C2", "P1"));
             Assert.Equal(3, objPartner.SelectCount());
             Assert.Equal(3, objPartner.SelectAll().Rows.Count);
-            Assert.Equal("1", Db.Column(objPartner.SelectAll(false, "", "P2", "PNNAMETH", "", "W", "", ""), "RECNO"));
+            Assert.Equal("6", Db.Column(objPartner.SelectAll(false, "", "P2", "PNNAMETH", "", "W", "", ""), "RECNO"));
             Assert.Equal("5", Db.Column(objPartner.SelectByPk("C1", "P1"), "RECNO"));
             Assert.Equal("5,7", Db.Column(objPartner.SelectByPkPncode("P1"), "RECNO"));
-            Assert.Equal("1,5", Db.Column(objPartner.SelectByPkComcode("C1"), "RECNO"));
-            Assert.Equal("P2", Db.Column(objPartner.SelectByPk(1), "PNCODE"));
+            Assert.Equal("5,6", Db.Column(objPartner.SelectByPkComcode("C1"), "RECNO"));
+            Assert.Equal("P2", Db.Column(objPartner.SelectByPk(6), "PNCODE"));
             Assert.Equal("", objPartner.strError);
         }
 
@@ -77,6 +77,17 @@ namespace IXREZO.Tests
         }
 
         [Fact]
+        public void PartnerWithoutRecordNumber_GetsOneThatNoRowHolds()
+        {
+            AddPartner(1, "C1", "P1");
+            Assert.Equal(1, objPartner.Insert("C1", "P2", "P", "TAX", "T", "Name P2", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
+                "BNT", "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS"));
+            Assert.Equal("1,2", Db.Column(objPartner.SelectAll(), "RECNO"));
+            Assert.True(objPartner.DeleteByIxRecNo(1));
+            Assert.Equal("P2", Db.Column(objPartner.SelectAll(), "PNCODE"));
+        }
+
+        [Fact]
         public void Partners_AreSeenOnlyByUsersWithAnAccountOfTheCompany()
         {
             Db.AddCompany(1, "C1");
@@ -98,9 +109,9 @@ namespace IXREZO.Tests
         [Fact]
         public void AccountLevelPartners_AreAddedSearchedUpdatedAndDeletedByEachKey()
         {
-            Assert.Equal(1, AddAccLevel("C1", "111", "P1"));
-            Assert.Equal(1, AddAccLevel("C1", "222", "P1"));
-            Assert.Equal(1, AddAccLevel("C2", "333", "P2"));
+            Assert.Equal(1, AddAccLevel(1, "C1", "111", "P1"));
+            Assert.Equal(1, AddAccLevel(2, "C1", "222", "P1"));
+            Assert.Equal(1, AddAccLevel(3, "C2", "333", "P2"));
             Assert.Equal(3, objAccLevel.SelectCount());
             Assert.Equal(3, objAccLevel.SelectAll().Rows.Count);
             Assert.Equal("333", Db.Column(objAccLevel.SelectAll(false, "", "C2", "COMCODE", "", "N", "", ""), "ACCOUNTNO"));
@@ -122,7 +133,7 @@ namespace IXREZO.Tests
             Assert.Equal("E", Db.Column(objAccLevel.SelectByPk("C3", "335", "P2"), "PNNAMETH"));
             Assert.Equal("P3,P4", Db.Column(objAccLevel.SelectByPkComcode("C1"), "PNCODE"));
 
-            AddAccLevel("C4", "444", "P5");
+            AddAccLevel(4, "C4", "444", "P5");
             Assert.True(objAccLevel.DeleteByPk("C1", "111", "P3"));
             Assert.True(objAccLevel.DeleteByPkPncode("P4"));
             Assert.True(objAccLevel.DeleteByPkAccountno("335"));
@@ -137,8 +148,12 @@ namespace IXREZO.Tests
             AddPartner(1, "C1", "P1");
             Assert.Equal(0, AddPartner(2, "C1", "P1"));
             Assert.Contains("duplicate key", objPartner.strError);
-            AddAccLevel("C1", "111", "P1");
-            Assert.Equal(0, AddAccLevel("C1", "111", "P1"));
+            Assert.Equal(0, AddPartner(1, "C1", "P2"));
+            Assert.Contains("duplicate key", objPartner.strError);
+            AddAccLevel(1, "C1", "111", "P1");
+            Assert.Equal(0, AddAccLevel(2, "C1", "111", "P1"));
+            Assert.Contains("duplicate key", objAccLevel.strError);
+            Assert.Equal(0, AddAccLevel(1, "C1", "222", "P1"));
             Assert.Contains("duplicate key", objAccLevel.strError);
             Assert.Equal(1, objAccLevel.SelectCount());
         }

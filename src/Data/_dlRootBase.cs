@@ -196,6 +196,15 @@ namespace IXREZO.Data
         }
 
         /// <summary>
+        /// As InsertSql, with RECNO one above the highest the table holds, so that the number is
+        /// free whatever numbers were given before.
+        /// </summary>
+        protected static string InsertNextRecnoSql(string strTableName, string strColumns)
+        {
+            return "INSERT INTO " + strTableName + " (recno, " + strColumns + ") VALUES ((SELECT COALESCE(MAX(recno), 0) + 1 FROM " + strTableName + "), " + Placeholders(strColumns, 1) + ")";
+        }
+
+        /// <summary>
         /// Inserts one row and returns the number of rows written.
         /// </summary>
         protected int InsertRow(string strColumns, params object[] values)

@@ -50,7 +50,7 @@ namespace IXREZO.Data
             yield return ("DELETE FROM comaccountuserid WHERE comaccno = $1", new object[] { intComAccNo });
             foreach (DataRow drItem in dtItemRight.Select())
             {
-                yield return ("INSERT INTO comaccountuserid (comaccno, userno) VALUES ($1, $2)", new object[] { intComAccNo, drItem["USERNO"] });
+                yield return (InsertNextRecnoSql("comaccountuserid", "comaccno, userno"), new object[] { intComAccNo, drItem["USERNO"] });
             }
         }
 
