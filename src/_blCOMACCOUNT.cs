@@ -26,9 +26,9 @@ namespace IXREZO.Business
             /// </summary>
             private dlCOMACCOUNT objCOMACCOUNT = new dlCOMACCOUNT();
             /// <summary>
-            /// Shared by all Select methods on this instance. Each of them clears it and then
-            /// replaces it with the data layer's table, so a table returned earlier can be emptied
-            /// by a later Select on the same instance.
+            /// Shared by all Select methods on this instance. Each of them points it at a new table
+            /// and then replaces it with the data layer's table, so a table returned earlier keeps
+            /// its rows after a later Select on the same instance.
             /// </summary>
             private DataTable blDataTable = new DataTable();
         #endregion
@@ -99,13 +99,13 @@ namespace IXREZO.Business
         public DataTable  SelectAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
         { 
             strError = "";
-            // This clears the table returned by the previous Select before the new one is fetched.
-            // Any caller still holding that earlier reference will see it lose its rows.
-            blDataTable.Clear();
+            // A new table takes the field's place before the new one is fetched. Any caller still
+            // holding the table returned by the previous Select keeps its rows.
+            blDataTable = new DataTable();
             try
             {
                 // From here on the field points to the table the data layer returns, not to the
-                // one cleared above.
+                // new one made above.
                 blDataTable = objCOMACCOUNT.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
                 strError = objCOMACCOUNT.strError;
                 return blDataTable;
@@ -122,7 +122,7 @@ namespace IXREZO.Business
         public DataTable  SelectAll()
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectAll();
@@ -142,7 +142,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPk(long intComno, string strAccountno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPk(intComno, strAccountno);
@@ -161,7 +161,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPkAccountno(string strAccountno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPkAccountno(strAccountno);
@@ -180,7 +180,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPkComno(long intComno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPkComno(intComno);
@@ -200,7 +200,7 @@ namespace IXREZO.Business
         public DataTable  SelectByIx(long intRecno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByIx(intRecno);
@@ -216,7 +216,7 @@ namespace IXREZO.Business
         public DataTable  SelectByIxRecno(long intRecno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByIxRecno(intRecno);

@@ -18,8 +18,8 @@ namespace IXREZO.Business
             public string strError;
             private dlCOMACCOUNTUSERID objCOMACCOUNTUSERID = new dlCOMACCOUNTUSERID();
             /// <summary>
-            /// Shared by all Select methods on this instance, so every Select clears the table
-            /// returned by the one before it.
+            /// Shared by all Select methods on this instance. Every Select points it at a new
+            /// table, so the table returned by the one before it keeps its rows.
             /// </summary>
             private DataTable blDataTable = new DataTable();
         #endregion
@@ -75,7 +75,7 @@ namespace IXREZO.Business
         public DataTable  SelectAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
@@ -91,7 +91,7 @@ namespace IXREZO.Business
         public DataTable  SelectAll()
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectAll();
@@ -110,7 +110,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPk(long intComaccno, long intUserno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPk(intComaccno, intUserno);
@@ -129,7 +129,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPkUserno(long intUserno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkUserno(intUserno);
@@ -148,7 +148,7 @@ namespace IXREZO.Business
         public DataTable  SelectByPkComaccno(long intComaccno)
         { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkComaccno(intComaccno);

@@ -23,9 +23,9 @@ namespace IXREZO.Business
 			/// </summary>
 			private dlPARTNER objPARTNER = new dlPARTNER();
 			/// <summary>
-			/// Shared result table. Each select clears it, then replaces it with the table the data
-			/// layer returns. A table returned earlier is the same object this Clear empties, so a
-			/// caller that kept it loses its rows when the next select on this instance begins.
+			/// Shared result table. Each select points it at a new table, then replaces it with the
+			/// table the data layer returns. A table returned earlier is left as it is, so a caller
+			/// that kept it keeps its rows when the next select on this instance begins.
 			/// </summary>
 			private DataTable blDataTable = new DataTable();
 			public _blPARTNER()
@@ -85,9 +85,9 @@ namespace IXREZO.Business
 			public DataTable SelectAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
 			{
 				strError = "";
-				// Cleared before the call, so if the data layer throws, the table already handed
-				// out by this instance is left empty.
-				blDataTable.Clear();
+				// Replaced before the call, so if the data layer throws, the field holds an empty
+				// table and the table already handed out by this instance keeps its rows.
+				blDataTable = new DataTable();
 				try
 				{
 					blDataTable = objPARTNER.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
@@ -102,7 +102,7 @@ namespace IXREZO.Business
 			public DataTable SelectAll()
 			{
 				strError = "";
-				blDataTable.Clear();
+				blDataTable = new DataTable();
 				try
 				{
 					blDataTable = objPARTNER.SelectAll();
@@ -120,7 +120,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPk(string strComcode,string strPncode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNER.SelectByPk(strComcode, strPncode);
@@ -138,7 +138,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPkPncode(string strPncode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNER.SelectByPkPncode(strPncode);
@@ -156,7 +156,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPkComcode(string strComcode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNER.SelectByPkComcode(strComcode);

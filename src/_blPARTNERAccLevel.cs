@@ -12,8 +12,8 @@ namespace IXREZO.Business
 			public string strError;
 			private dlPARTNERAccLevel objPARTNERAccLevel = new dlPARTNERAccLevel();
 			/// <summary>
-			/// Reused by every select. A DataTable returned earlier is emptied by the next select
-			/// on this instance.
+			/// Set by every select. A DataTable returned earlier keeps its rows after the next
+			/// select on this instance.
 			/// </summary>
 			private DataTable blDataTable = new DataTable();
 			public _blPARTNERAccLevel()
@@ -64,7 +64,7 @@ namespace IXREZO.Business
 			public DataTable SelectAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
 			{
 				strError = "";
-				blDataTable.Clear();
+				blDataTable = new DataTable();
 				try
 				{
 					blDataTable = objPARTNERAccLevel.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
@@ -79,7 +79,7 @@ namespace IXREZO.Business
 			public DataTable SelectAll()
 			{
 				strError = "";
-				blDataTable.Clear();
+				blDataTable = new DataTable();
 				try
 				{
 					blDataTable = objPARTNERAccLevel.SelectAll();
@@ -97,7 +97,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPk(string strComcode,string strAccountno,string strPncode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNERAccLevel.SelectByPk(strComcode, strAccountno, strPncode);
@@ -115,7 +115,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPkPncode(string strPncode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNERAccLevel.SelectByPkPncode(strPncode);
@@ -133,7 +133,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPkAccountno(string strAccountno)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNERAccLevel.SelectByPkAccountno(strAccountno);
@@ -151,7 +151,7 @@ namespace IXREZO.Business
 			public DataTable SelectByPkComcode(string strComcode)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNERAccLevel.SelectByPkComcode(strComcode);

@@ -101,9 +101,9 @@ namespace IXREZO.Business
                                     , string strSortField
                                     , string strOrder)
         {
-            // Empties the table returned by the previous select on this instance before the field
-            // is reassigned. A caller still holding that table sees no rows.
-            blDataTable.Clear();
+            // Points the field at a new table before it is reassigned. A caller still holding the
+            // table returned by the previous select on this instance keeps its rows.
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -126,7 +126,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectAll()
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -142,7 +142,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPk(long intBatchno)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -158,7 +158,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPkBatchno(long intBatchno)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -174,7 +174,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByIx(long intBatchno)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -190,7 +190,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByIxBatchno(long intBatchno)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {

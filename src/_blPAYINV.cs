@@ -19,8 +19,8 @@ namespace IXREZO.Business
         /// </summary>
         public string strError;
         /// <summary>
-        /// This one table is reused by every select on this instance. It is cleared before each
-        /// query, so a table returned by an earlier call is emptied by the next select here.
+        /// This field is set by every select on this instance. It points at a new table before
+        /// each query, so a table returned by an earlier call keeps its rows.
         /// </summary>
         DataTable blDataTable = new DataTable();
         public _blPAYINV()
@@ -68,9 +68,9 @@ namespace IXREZO.Business
         public DataTable SelectAll(Boolean bolEmpty, String strSelect, String strSearch, String strType, String strWhere, String strNarrowWide, String strSortField, String strOrder)
         {
             strError = "";
-            // The clear runs before the try block. It therefore empties the previous result even
-            // when the query that follows throws.
-            blDataTable.Clear(); try {
+            // The new table is set before the try block. The field therefore drops the previous
+            // result even when the query that follows throws; that result keeps its rows.
+            blDataTable = new DataTable(); try {
                 // The filter, search and sort strings pass through unchanged. Their format and any
                 // quoting are the data layer's responsibility.
                 blDataTable = objPAYINV.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder); strError = objPAYINV.strError;
@@ -81,9 +81,9 @@ namespace IXREZO.Business
         public DataTable SelectAll()
         {
             strError = "";
-            blDataTable.Clear(); try {
-                // This replaces the reference with the table the data layer returns. The cleared
-                // instance is not reused for the result.
+            blDataTable = new DataTable(); try {
+                // This replaces the reference with the table the data layer returns. The new empty
+                // instance is not used for the result.
                 blDataTable = objPAYINV.SelectAll(); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }
@@ -92,7 +92,7 @@ namespace IXREZO.Business
         public DataTable SelectByPk(long intInvno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYINV.SelectByPk(intInvno); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }
@@ -101,7 +101,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkInvno(long intInvno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYINV.SelectByPkInvno(intInvno); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }
@@ -110,7 +110,7 @@ namespace IXREZO.Business
         public DataTable SelectByIx(long intInvno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYINV.SelectByIx(intInvno); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }
@@ -119,7 +119,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxInvno(long intInvno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYINV.SelectByIxInvno(intInvno); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }

@@ -18,8 +18,8 @@ namespace IXREZO.Business
         /// </summary>
         public string strError;
         /// <summary>
-        /// This one table is shared by all selects on this instance. Each select clears it first,
-        /// so results from earlier calls are emptied.
+        /// This field is shared by all selects on this instance. Each select points it at a new
+        /// table first, so results from earlier calls keep their rows.
         /// </summary>
         DataTable blDataTable = new DataTable();
         public _blPAYTXN()
@@ -67,9 +67,9 @@ namespace IXREZO.Business
         public DataTable SelectAll(Boolean bolEmpty, String strSelect, String strSearch, String strType, String strWhere, String strNarrowWide, String strSortField, String strOrder)
         {
             strError = "";
-            // The clear happens outside the try block, so the old result is emptied even if the
-            // query fails.
-            blDataTable.Clear(); try {
+            // The new table is set outside the try block, so the field drops the old result even
+            // if the query fails; that result keeps its rows.
+            blDataTable = new DataTable(); try {
                 // The filter, search and sort strings are passed through unchanged. Building the
                 // query from them is done in dlPAYTXN.
                 blDataTable = objPAYTXN.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder); strError = objPAYTXN.strError;
@@ -80,7 +80,7 @@ namespace IXREZO.Business
         public DataTable SelectAll()
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectAll(); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -89,7 +89,7 @@ namespace IXREZO.Business
         public DataTable SelectByPk(long intTxnno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByPk(intTxnno); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -98,7 +98,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkTxnno(long intTxnno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByPkTxnno(intTxnno); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -107,7 +107,7 @@ namespace IXREZO.Business
         public DataTable SelectByIx(long intTxnno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIx(intTxnno); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -116,7 +116,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxTxnno(long intTxnno)
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxTxnno(intTxnno); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }

@@ -135,10 +135,10 @@ namespace IXREZO.Business
                                     , string strSortField
                                     , string strOrder)
         {
-            // Clear empties the table returned by the previous select on this instance before the
-            // field is pointed at the new one. A caller still holding that earlier table will find
-            // it has no rows.
-            blDataTable.Clear();
+            // The field is pointed at a new table before it takes the new result. A caller still
+            // holding the table returned by the previous select on this instance keeps its
+            // rows.
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -164,8 +164,8 @@ namespace IXREZO.Business
         public DataTable SelectAll()
         {
             // Same as the filtered select: the table from the previous call on this instance is
-            // emptied first.
-            blDataTable.Clear();
+            // left as it is.
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -187,7 +187,7 @@ namespace IXREZO.Business
         {
             // The five arguments make up the full key of the row. The table comes back from the
             // data layer as it is, whether it holds no rows, one row or more.
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -210,9 +210,9 @@ namespace IXREZO.Business
         /// </summary>
         public DataTable SelectByPkLaststatus(string strLaststatus)
         {
-            // The previous result table of this instance is emptied before the new one replaces
-            // it.
-            blDataTable.Clear();
+            // The previous result table of this instance is left as it is when the new one
+            // replaces it.
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -228,7 +228,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPkValuedate(DateTime dtValuedate)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -244,7 +244,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPkCustomerref(string strCustomerref)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -260,7 +260,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPkDebitaccount(string strDebitaccount)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -276,7 +276,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPkComcode(string strComcode)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {

@@ -32,7 +32,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkJoinCompany(string strBankcode, string strBranchcode, string strAccountno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPkJoinCompany(strBankcode, strBranchcode, strAccountno);
@@ -50,7 +50,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkJoinCompany(string strAccountno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPkJoinCompany(strAccountno);
@@ -65,7 +65,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkJoinCOMcode(string strAccountno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectByPkJoinCOMcode(strAccountno);
@@ -85,7 +85,7 @@ namespace IXREZO.Business
         public DataTable SelectJoinAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectJoinAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
@@ -104,7 +104,7 @@ namespace IXREZO.Business
         public DataTable SelectJoinAll(long intComno,bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNT.SelectJoinAll(intComno,bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);

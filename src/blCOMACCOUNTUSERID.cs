@@ -29,7 +29,7 @@ namespace IXREZO.Business
         /// </summary>
         public DataTable SelectByPkComAccUser_Left(long intRecNo) { 
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkComAccUser_Left(intRecNo);
@@ -47,7 +47,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkComAccUser_Right(long intRecNo)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkComAccUser_Right(intRecNo);
@@ -65,7 +65,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkComAccUser_AccNo(long intComNo, long intUserNo)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkComAccUser_AccNo(intComNo,intUserNo);
@@ -80,7 +80,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkComAccUser_AccNo(long intComNo, long intUserNo, string strAccNo)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectByPkComAccUser_AccNo(intComNo, intUserNo, strAccNo);
@@ -111,13 +111,13 @@ namespace IXREZO.Business
             }
         }
         /// <summary>
-        /// The result goes into this class's blDataTable, so a later Select from this class clears
-        /// it.
+        /// The result goes into this class's blDataTable; a later Select from this class leaves
+        /// it as it is.
         /// </summary>
         public DataTable SelectAllRight(long intComNo, long intUserNo)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objCOMACCOUNTUSERID.SelectAllRight(intComNo, intUserNo);

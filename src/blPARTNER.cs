@@ -28,7 +28,7 @@ namespace IXREZO.Business
 		public DataTable SelectAllRight(long intComNo, long intUserNo, bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 				blDataTable = objPARTNER.SelectAllRight(intComNo, intUserNo, bolEmpty,strSelect,strSearch,strType,strWhere,strNarrowWide,strSortField,strOrder);
@@ -46,7 +46,7 @@ namespace IXREZO.Business
 		public DataTable SelectCorpID(long intComNo, long intUserNo)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 				blDataTable = objPARTNER.SelectCorpID(intComNo, intUserNo);
@@ -99,7 +99,7 @@ namespace IXREZO.Business
 		public DataTable SelectByPk(long intRecno)
 		{
 			strError = "";
-			blDataTable.Clear();
+			blDataTable = new DataTable();
 			try
 			{
 			blDataTable = objPARTNER.SelectByPk(intRecno);

@@ -33,7 +33,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectBatchTotal(long intBatchno)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -49,7 +49,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectAllRight(long intComNo, long intUserNo, bool bolAccLevel)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -65,7 +65,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectAllRightSelectGen(long intComNo, long intUserNo, bool bolAccLevel)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {

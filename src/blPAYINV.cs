@@ -27,8 +27,8 @@ namespace IXREZO.Business
         public DataTable SelectByIxTxnNo(long intTxnNo)
         {
             strError = "";
-            // This clears only this class's table, not the base class's.
-            blDataTable.Clear(); try {
+            // This replaces only this class's table, not the base class's.
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYINV.SelectByIxTxnNo(intTxnNo); strError = objPAYINV.strError;
                 return blDataTable;}
             catch { throw; }

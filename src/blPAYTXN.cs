@@ -26,7 +26,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoAllValidate(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoAllValidate( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -34,7 +34,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoAll(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoAll( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -43,7 +43,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchno(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchno( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -52,7 +52,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoBNT(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoBNT( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -61,7 +61,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoGroupBy(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoGroupBy( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -69,7 +69,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoGroupByBNT(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoGroupByBNT( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }
@@ -77,7 +77,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxBatchnoGroupByExcludeBNT(long intBatchno )
         {
             strError = "";
-            blDataTable.Clear(); try {
+            blDataTable = new DataTable(); try {
                 blDataTable = objPAYTXN.SelectByIxBatchnoGroupByExcludeBNT( intBatchno ); strError = objPAYTXN.strError;
                 return blDataTable;}
             catch { throw; }

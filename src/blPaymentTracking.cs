@@ -47,9 +47,9 @@ namespace IXREZO.Business
                 , string strSortField
                 , string strOrder)
         {
-            // Only this class's own table is emptied here. A table returned by an inherited select
+            // Only this class's own field is replaced here. A table returned by an earlier select
             // is left as it is.
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -77,7 +77,7 @@ namespace IXREZO.Business
             DateTime dtValueDateFrom,
             DateTime dtValueDateTo)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -98,7 +98,7 @@ namespace IXREZO.Business
             DateTime dtValueDateFrom,
             DateTime dtValueDateTo)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -114,7 +114,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByPk(string strComcode, string strDebitaccount, string strCustomerref, DateTime dtValuedate)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -130,7 +130,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectBy1stEndBalPk(string strComcode, string strDebitaccount)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {
@@ -146,7 +146,7 @@ namespace IXREZO.Business
         //================================================
         public DataTable SelectByLastEndBalPk(string strComcode, string strDebitaccount)
         {
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             strError = "";
             try
             {

@@ -17,8 +17,8 @@ namespace IXREZO.Business
         /// </summary>
         public string strError;
         /// <summary>
-        /// This single table instance is reused by every Select method of this object. Each Select
-        /// clears it before asking the data layer for a new one.
+        /// This field is set by every Select method of this object. Each Select points it at a new
+        /// table before asking the data layer for a new one.
         /// </summary>
         DataTable blDataTable = new DataTable();
         /// <summary>
@@ -92,12 +92,12 @@ namespace IXREZO.Business
         {
             strError = "";
             // If a caller still holds the table returned by an earlier Select on this object, that
-            // same table is emptied here before the new result replaces the field.
-            blDataTable.Clear();
+            // table keeps its rows: the field is pointed at a new table here.
+            blDataTable = new DataTable();
             try
             {
-                // The field now points to whatever table the data layer returns, so later Clear
-                // calls act on that table and not on the one created at construction.
+                // The field now points to whatever table the data layer returns, and the next
+                // Select points it at a new table again.
                 blDataTable = objUSERID.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
                 strError = objUSERID.strError;
                 return blDataTable;
@@ -111,7 +111,7 @@ namespace IXREZO.Business
         public DataTable SelectAll()
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectAll();
@@ -132,7 +132,7 @@ namespace IXREZO.Business
         public DataTable SelectByPk(string strLogonname)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectByPk(strLogonname);
@@ -148,7 +148,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkLogonname(string strLogonname)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectByPkLogonname(strLogonname);
@@ -167,7 +167,7 @@ namespace IXREZO.Business
         public DataTable SelectByIx(Int64 intUserno, string strDomain)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectByIx(intUserno, strDomain);
@@ -186,7 +186,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxDomain(string strDomain)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectByIxDomain(strDomain);
@@ -202,7 +202,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxUserno(Int64 intUserno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERID.SelectByIxUserno(intUserno);

@@ -17,8 +17,8 @@ namespace IXREZO.Business
         /// </summary>
         public string strError;
         /// <summary>
-        /// Shared by every Select method of this object. Clearing it empties the table handed out
-        /// by the previous Select.
+        /// Shared by every Select method of this object. Each Select points it at a new table, so
+        /// the table handed out by the previous Select keeps its rows.
         /// </summary>
         DataTable blDataTable = new DataTable();
         /// <summary>
@@ -84,13 +84,13 @@ namespace IXREZO.Business
         public DataTable SelectAll(bool bolEmpty, string strSelect, string strSearch, string strType, string strWhere, string strNarrowWide, string strSortField, string strOrder)
         {
             strError = "";
-            // Empties the table the previous Select on this object returned, since it is the same
-            // instance until the field is reassigned.
-            blDataTable.Clear();
+            // Points the field at a new table, so the table the previous Select on this object
+            // returned keeps its rows.
+            blDataTable = new DataTable();
             try
             {
-                // After this line the field refers to the data layer's table, so the next Clear
-                // acts on that table.
+                // After this line the field refers to the data layer's table, until the next
+                // Select points it at a new one.
                 blDataTable = objUSERSETUP.SelectAll(bolEmpty, strSelect, strSearch, strType, strWhere, strNarrowWide, strSortField, strOrder);
                 strError = objUSERSETUP.strError;
                 return blDataTable;
@@ -104,7 +104,7 @@ namespace IXREZO.Business
         public DataTable SelectAll()
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectAll();
@@ -125,7 +125,7 @@ namespace IXREZO.Business
         public DataTable SelectByPk(Int64 intUserno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectByPk(intUserno);
@@ -141,7 +141,7 @@ namespace IXREZO.Business
         public DataTable SelectByPkUserno(Int64 intUserno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectByPkUserno(intUserno);
@@ -160,7 +160,7 @@ namespace IXREZO.Business
         public DataTable SelectByIx(Int64 intRecno, Int64 intUserno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectByIx(intRecno, intUserno);
@@ -176,7 +176,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxUserno(Int64 intUserno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectByIxUserno(intUserno);
@@ -192,7 +192,7 @@ namespace IXREZO.Business
         public DataTable SelectByIxRecno(Int64 intRecno)
         {
             strError = "";
-            blDataTable.Clear();
+            blDataTable = new DataTable();
             try
             {
                 blDataTable = objUSERSETUP.SelectByIxRecno(intRecno);

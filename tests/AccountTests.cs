@@ -36,13 +36,14 @@ namespace IXREZO.Tests
             Assert.Equal(2, AddAccount(1, "222"));
             Assert.Equal(3, AddAccount(2, "111"));
             Assert.Equal(3, objAccount.SelectCount());
-            Assert.Equal(3, objAccount.SelectAll().Rows.Count);
+            DataTable dtAll = objAccount.SelectAll();
             Assert.Equal("2", Db.Column(objAccount.SelectAll(false, "", "Main 222", "ACCOUNTNAME", "", "N", "", ""), "RECNO"));
             Assert.Equal("3", Db.Column(objAccount.SelectByPk(2, "111"), "RECNO"));
             Assert.Equal("1,3", Db.Column(objAccount.SelectByPkAccountno("111"), "RECNO"));
             Assert.Equal("1,2", Db.Column(objAccount.SelectByPkComno(1), "RECNO"));
             Assert.Equal("222", Db.Column(objAccount.SelectByIx(2), "ACCOUNTNO"));
             Assert.Equal("222", Db.Column(objAccount.SelectByIxRecno(2), "ACCOUNTNO"));
+            Assert.Equal(3, dtAll.Rows.Count);
             Assert.Equal("", objAccount.strError);
         }
 
@@ -80,10 +81,10 @@ namespace IXREZO.Tests
             AddAccount(1, "111");
             AddAccount(2, "222");
             DataTable dtJoined = objAccount.SelectByPkJoinCompany("014", "0001", "222");
+            Assert.Empty(objAccount.SelectByPkJoinCompany("014", "0009", "222").Rows);
             Assert.Equal("C2", Db.Column(dtJoined, "COMCODE"));
             Assert.Equal("C2 Ltd", Db.Column(dtJoined, "COMNAME"));
             Assert.Equal("Main 222", Db.Column(dtJoined, "ACCOUNTNAME"));
-            Assert.Empty(objAccount.SelectByPkJoinCompany("014", "0009", "222").Rows);
             Assert.Equal("C1", Db.Column(objAccount.SelectByPkJoinCompany("111"), "COMCODE"));
             DataTable dtCode = objAccount.SelectByPkJoinCOMcode("222");
             Assert.Equal("2", Db.Column(dtCode, "COMNO"));
@@ -127,11 +128,12 @@ namespace IXREZO.Tests
             Assert.Equal(1, objRight.Insert(2, 10, 200));
             Assert.Equal(1, objRight.Insert(3, 20, 100));
             Assert.Equal(3, objRight.SelectCount());
-            Assert.Equal(3, objRight.SelectAll().Rows.Count);
+            DataTable dtAll = objRight.SelectAll();
             Assert.Equal("1,3", Db.Column(objRight.SelectAll(false, "", "100", "USERNO", "", "N", "", ""), "RECNO"));
             Assert.Equal("2", Db.Column(objRight.SelectByPk(10, 200), "RECNO"));
             Assert.Equal("1,3", Db.Column(objRight.SelectByPkUserno(100), "RECNO"));
             Assert.Equal("1,2", Db.Column(objRight.SelectByPkComaccno(10), "RECNO"));
+            Assert.Equal(3, dtAll.Rows.Count);
 
             Assert.True(objRight.UpdateByPk(1, 11, 100, 10, 100));
             Assert.True(objRight.UpdateByPkUserno(2, 10, 201, 200));
@@ -161,16 +163,16 @@ namespace IXREZO.Tests
             objRight.Insert(3, 1, 2);
             objRight.Insert(1, 3, 1);
 
-            DataTable dtRight = objRight.SelectByPkComAccUser_Right(1).Copy();
+            DataTable dtRight = objRight.SelectByPkComAccUser_Right(1);
             Assert.Equal("anna,bob", Db.Column(dtRight, "LOGONNAME"));
             Assert.Equal(4, dtRight.Columns.Count);
-            DataTable dtLeft = objRight.SelectByPkComAccUser_Left(1).Copy();
+            DataTable dtLeft = objRight.SelectByPkComAccUser_Left(1);
             Assert.Equal("carl", Db.Column(dtLeft, "LOGONNAME"));
             Assert.Equal("111", Db.Column(objRight.SelectByPkComAccUser_AccNo(1, 1), "ACCOUNTNO"));
             Assert.Equal("1", Db.Column(objRight.SelectByPkComAccUser_AccNo(1, 1, "111"), "RECNO"));
             Assert.Empty(objRight.SelectByPkComAccUser_AccNo(1, 1, "222").Rows);
             Assert.Empty(objRight.SelectByPkComAccUser_AccNo(1, 3).Rows);
-            DataTable dtAccounts = objRight.SelectAllRight(2, 1).Copy();
+            DataTable dtAccounts = objRight.SelectAllRight(2, 1);
             Assert.Equal("333", Db.Column(dtAccounts, "ACCOUNTNO"));
             Assert.Equal("Main 333", Db.Column(dtAccounts, "ACCOUNTNAME"));
 

@@ -36,12 +36,13 @@ namespace IXREZO.Tests
                 "BNT", "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS"));
             Assert.Equal(1, AddPartner(7, "C2", "P1"));
             Assert.Equal(3, objPartner.SelectCount());
-            Assert.Equal(3, objPartner.SelectAll().Rows.Count);
+            DataTable dtAll = objPartner.SelectAll();
             Assert.Equal("6", Db.Column(objPartner.SelectAll(false, "", "P2", "PNNAMETH", "", "W", "", ""), "RECNO"));
             Assert.Equal("5", Db.Column(objPartner.SelectByPk("C1", "P1"), "RECNO"));
             Assert.Equal("5,7", Db.Column(objPartner.SelectByPkPncode("P1"), "RECNO"));
             Assert.Equal("5,6", Db.Column(objPartner.SelectByPkComcode("C1"), "RECNO"));
             Assert.Equal("P2", Db.Column(objPartner.SelectByPk(6), "PNCODE"));
+            Assert.Equal(3, dtAll.Rows.Count);
             Assert.Equal("", objPartner.strError);
         }
 
@@ -97,13 +98,14 @@ namespace IXREZO.Tests
             AddPartner(1, "C1", "P1");
             AddPartner(2, "C1", "P2");
             AddPartner(3, "C2", "P3");
-            Assert.Equal("P1,P2", Db.Column(objPartner.SelectAllRight(1, 10, false, "", "", "", "", "", "", ""), "PNCODE"));
+            DataTable dtSeen = objPartner.SelectAllRight(1, 10, false, "", "", "", "", "", "", "");
             Assert.Equal("P2", Db.Column(objPartner.SelectAllRight(1, 10, false, "PNCODE", "P2", "PNCODE", "", "N", "", ""), "PNCODE"));
             Assert.Empty(objPartner.SelectAllRight(1, 11, false, "", "", "", "", "", "", "").Rows);
             Assert.Empty(objPartner.SelectAllRight(2, 10, false, "", "", "", "", "", "", "").Rows);
             Assert.Equal("C1", Db.Column(objPartner.SelectCorpID(1, 10), "COMCODE"));
             Assert.Empty(objPartner.SelectCorpID(1, 11).Rows);
             Assert.Empty(objPartner.SelectCorpID(2, 10).Rows);
+            Assert.Equal("P1,P2", Db.Column(dtSeen, "PNCODE"));
         }
 
         [Fact]
@@ -113,12 +115,13 @@ namespace IXREZO.Tests
             Assert.Equal(1, AddAccLevel(2, "C1", "222", "P1"));
             Assert.Equal(1, AddAccLevel(3, "C2", "333", "P2"));
             Assert.Equal(3, objAccLevel.SelectCount());
-            Assert.Equal(3, objAccLevel.SelectAll().Rows.Count);
+            DataTable dtAll = objAccLevel.SelectAll();
             Assert.Equal("333", Db.Column(objAccLevel.SelectAll(false, "", "C2", "COMCODE", "", "N", "", ""), "ACCOUNTNO"));
             Assert.Equal("222", Db.Column(objAccLevel.SelectByPk("C1", "222", "P1"), "ACCOUNTNO"));
             Assert.Equal("111,222", Db.Column(objAccLevel.SelectByPkPncode("P1"), "ACCOUNTNO"));
             Assert.Equal("P2", Db.Column(objAccLevel.SelectByPkAccountno("333"), "PNCODE"));
             Assert.Equal("111,222", Db.Column(objAccLevel.SelectByPkComcode("C1"), "ACCOUNTNO"));
+            Assert.Equal(3, dtAll.Rows.Count);
 
             Assert.True(objAccLevel.UpdateByPk(1, "C1", "111", "P3", "P", "TAX", "T", "A", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV",
                 "BNT", "BANK", "ACC", "CH", "LOC", "DEL", "DOC", "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS", "C1", "111", "P1"));

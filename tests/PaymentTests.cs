@@ -40,12 +40,13 @@ namespace IXREZO.Tests
             Assert.Equal(1, AddBatch("C1", "111", false, false));
             Assert.Equal(2, AddBatch("C1", "222", true, false));
             Assert.Equal(2, objBatch.SelectCount());
-            Assert.Equal(2, objBatch.SelectAll().Rows.Count);
+            DataTable dtAll = objBatch.SelectAll();
             Assert.Equal("2", Db.Column(objBatch.SelectAll(false, "", "222", "BATCHREF", "", "W", "", ""), "BATCHNO"));
             Assert.Equal("111", Db.Column(objBatch.SelectByPk(1), "DEBITACCOUNTNO"));
             Assert.Equal("111", Db.Column(objBatch.SelectByPkBatchno(1), "DEBITACCOUNTNO"));
             Assert.Equal("222", Db.Column(objBatch.SelectByIx(2), "DEBITACCOUNTNO"));
             Assert.Equal("222", Db.Column(objBatch.SelectByIxBatchno(2), "DEBITACCOUNTNO"));
+            Assert.Equal(2, dtAll.Rows.Count);
 
             Assert.True(objBatch.UpdateByPk("C1", "A", "FEE", "CREF", Db.Day, "B", Db.Day, "CYCLE", false, false, 1));
             Assert.True(objBatch.UpdateByPkBatchno("C1", "B", "FEE", "CREF", Db.Day, "B", Db.Day, "CYCLE", false, false, 1));
@@ -85,10 +86,10 @@ namespace IXREZO.Tests
             AddTxn(lngBatch, "DCT", 250.5m, false);
             AddInv(lngTxn, "INV1", 60m);
             dtTotal = objBatch.SelectBatchTotal(lngBatch);
-            Assert.Equal(2L, dtTotal.Rows[0]["TXNCOUNT"]);
-            Assert.Equal(350.5m, dtTotal.Rows[0]["TOTALAMOUNT"]);
 
             Assert.Equal("1", Db.Column(objBatch.SelectAllRight(1, 10, false), "BATCHNO"));
+            Assert.Equal(2L, dtTotal.Rows[0]["TXNCOUNT"]);
+            Assert.Equal(350.5m, dtTotal.Rows[0]["TOTALAMOUNT"]);
             Assert.Equal("2", Db.Column(objBatch.SelectAllRight(1, 10, true), "BATCHNO"));
             Assert.Empty(objBatch.SelectAllRight(1, 11, false).Rows);
             Assert.Empty(objBatch.SelectAllRightSelectGen(1, 10, false).Rows);
@@ -110,12 +111,13 @@ namespace IXREZO.Tests
             Assert.Equal(1, AddTxn(1, "BNT", 10m, true));
             Assert.Equal(2, AddTxn(1, "DCT", 20m, true));
             Assert.Equal(2, objTxn.SelectCount());
-            Assert.Equal(2, objTxn.SelectAll().Rows.Count);
+            DataTable dtAll = objTxn.SelectAll();
             Assert.Equal("2", Db.Column(objTxn.SelectAll(false, "", "DCT", "PRODUCTCODE", "", "N", "", ""), "TXNNO"));
             Assert.Equal("BNT", Db.Column(objTxn.SelectByPk(1), "PRODUCTCODE"));
             Assert.Equal("BNT", Db.Column(objTxn.SelectByPkTxnno(1), "PRODUCTCODE"));
             Assert.Equal("DCT", Db.Column(objTxn.SelectByIx(2), "PRODUCTCODE"));
             Assert.Equal("DCT", Db.Column(objTxn.SelectByIxTxnno(2), "PRODUCTCODE"));
+            Assert.Equal(2, dtAll.Rows.Count);
 
             Assert.True(objTxn.UpdateByPk(1, "A", "PN", "TAX", "T", "TH", "EN", "A1", "A2", "A3", "W", "W1", "W2", "W3", "e@x", "F", "M", "ADV", "BANK", "ACC", "CH", "LOC", "DEL", "DOC",
                 true, true, false, 11m, 0, 0m, 1, 11m, "CREF", "CRMK", "PT", "ST", "RUN", "SEQ", "SIGN", "WPT", "WRMK", Db.Day, "R", "MK", Db.Day, "MS", "AU", Db.Day, "AS", "PAY", true, 1));
@@ -164,7 +166,7 @@ namespace IXREZO.Tests
             Assert.Equal("1,2,3,4", Db.Column(objTxn.SelectByIxBatchno(1), "TXNNO"));
             Assert.Equal("1,2", Db.Column(objTxn.SelectByIxBatchnoBNT(1), "TXNNO"));
 
-            DataTable dtGroups = objTxn.SelectByIxBatchnoGroupBy(1).Copy();
+            DataTable dtGroups = objTxn.SelectByIxBatchnoGroupBy(1);
             Assert.Equal("BNT,DCT,MCT", Db.Column(dtGroups, "PRODUCTCODE"));
             Assert.Equal(2L, dtGroups.Select("PRODUCTCODE = 'BNT'")[0]["TXNCOUNT"]);
             Assert.Equal(150m, dtGroups.Select("PRODUCTCODE = 'BNT'")[0]["TOTALAMOUNT"]);
@@ -172,6 +174,7 @@ namespace IXREZO.Tests
             Assert.Equal(150m, objTxn.SelectByIxBatchnoGroupByBNT(1).Rows[0]["TOTALAMOUNT"]);
             Assert.Equal("BNT", Db.Column(objTxn.SelectByIxBatchnoGroupByBNT(1), "PRODUCTCODE"));
             Assert.Equal("DCT,MCT", Db.Column(objTxn.SelectByIxBatchnoGroupByExcludeBNT(1), "PRODUCTCODE"));
+            Assert.Equal(3, dtGroups.Rows.Count);
         }
 
         [Fact]
@@ -200,13 +203,14 @@ namespace IXREZO.Tests
             Assert.Equal(2, AddInv(1, "I2", 20m));
             Assert.Equal(3, AddInv(2, "I3", 30m));
             Assert.Equal(3, objInv.SelectCount());
-            Assert.Equal(3, objInv.SelectAll().Rows.Count);
+            DataTable dtAll = objInv.SelectAll();
             Assert.Equal("2", Db.Column(objInv.SelectAll(false, "", "I2", "INVOICENO", "", "N", "", ""), "INVNO"));
             Assert.Equal("I1", Db.Column(objInv.SelectByPk(1), "INVOICENO"));
             Assert.Equal("I1", Db.Column(objInv.SelectByPkInvno(1), "INVOICENO"));
             Assert.Equal("I2", Db.Column(objInv.SelectByIx(2), "INVOICENO"));
             Assert.Equal("I2", Db.Column(objInv.SelectByIxInvno(2), "INVOICENO"));
             Assert.Equal("I1,I2", Db.Column(objInv.SelectByIxTxnNo(1), "INVOICENO"));
+            Assert.Equal(3, dtAll.Rows.Count);
 
             Assert.True(objInv.UpdateByPk(1, "A", 11m, Db.Day, "d", "PO", 1m, 1m, "EN", 1));
             Assert.True(objInv.UpdateByPkInvno(1, "B", 12m, Db.Day, "d", "PO", 1m, 1m, "EN", 1));
@@ -235,7 +239,7 @@ namespace IXREZO.Tests
             Assert.True(objInv.Trans_Insert_Update_Delete(5, dtNew));
             AddInv(6, "OTHER", 1m);
 
-            DataTable dtSaved = objInv.SelectByIxTxnNo(5).Copy();
+            DataTable dtSaved = objInv.SelectByIxTxnNo(5);
             Assert.Equal("N1,N2", Db.Column(dtSaved, "INVOICENO"));
             dtSaved.Select("INVOICENO = 'N1'")[0]["INVAMOUNT"] = 15m;
             dtSaved.Select("INVOICENO = 'N2'")[0].Delete();

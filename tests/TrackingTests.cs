@@ -28,7 +28,7 @@ namespace IXREZO.Tests
             Assert.Equal(1, AddTracking(2, "C1", "111", "R1", Db.Day, "PAID", Db.Day));
             Assert.Equal(1, AddTracking(3, "C2", "222", "R2", Db.Day.AddDays(1), "SENT", Db.Day));
             Assert.Equal(3, objTracking.SelectCount());
-            Assert.Equal(3, objTracking.SelectAll().Rows.Count);
+            DataTable dtAll = objTracking.SelectAll();
             Assert.Equal("3", Db.Column(objTracking.SelectAll(false, "", "R2", "CUSTOMERREF", "", "N", "", ""), "ID"));
             Assert.Equal("2", Db.Column(objTracking.SelectByPk("C1", "111", "R1", Db.Day, "PAID"), "ID"));
             Assert.Equal("1,2", Db.Column(objTracking.SelectByPk("C1", "111", "R1", Db.Day), "ID"));
@@ -37,6 +37,7 @@ namespace IXREZO.Tests
             Assert.Equal("3", Db.Column(objTracking.SelectByPkCustomerref("R2"), "ID"));
             Assert.Equal("1,2", Db.Column(objTracking.SelectByPkDebitaccount("111"), "ID"));
             Assert.Equal("3", Db.Column(objTracking.SelectByPkComcode("C2"), "ID"));
+            Assert.Equal(3, dtAll.Rows.Count);
             Assert.Equal("", objTracking.strError);
         }
 
@@ -92,7 +93,7 @@ namespace IXREZO.Tests
             AddTracking(5, "C1", "333", "R5", dtFirst, "SENT", dtFirst);
             AddTracking(6, "C9", "111", "R6", dtFirst, "SENT", dtFirst);
 
-            Assert.Equal("1,2,3,4", Db.Column(objTracking.SelectAllRight(1, 10, "C1", "", false, "", "", "", "", "", "", ""), "ID"));
+            DataTable dtSeen = objTracking.SelectAllRight(1, 10, "C1", "", false, "", "", "", "", "", "", "");
             Assert.Equal("4", Db.Column(objTracking.SelectAllRight(1, 10, "C1", "222", false, "", "", "", "", "", "", ""), "ID"));
             Assert.Equal("2,3", Db.Column(objTracking.SelectAllRight(1, 10, "C1", "111", false, "", "R2", "CUSTOMERREF", "", "N", "", ""), "ID"));
             Assert.Empty(objTracking.SelectAllRight(1, 10, "C1", "333", false, "", "", "", "", "", "", "").Rows);
@@ -107,6 +108,7 @@ namespace IXREZO.Tests
             Assert.Equal("1", Db.Column(objTracking.SelectBy1stEndBalPk("C1", "111"), "ID"));
             Assert.Equal("3", Db.Column(objTracking.SelectByLastEndBalPk("C1", "111"), "ID"));
             Assert.Empty(objTracking.SelectByLastEndBalPk("C1", "999").Rows);
+            Assert.Equal("1,2,3,4", Db.Column(dtSeen, "ID"));
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace IXREZO.Tests
             Assert.Equal(2, AddUser("somchai", "HQ"));
             Assert.Equal(3, AddUser("malee", "BR"));
             Assert.Equal(3, objUser.SelectCount());
-            Assert.Equal(3, objUser.SelectAll().Rows.Count);
+            DataTable dtAll = objUser.SelectAll();
             Assert.Equal("malee", Db.Column(objUser.SelectAll(false, "", "BR", "DOMAIN", "", "N", "", ""), "LOGONNAME"));
 
             DataRow drShort = User("somchai");
@@ -47,6 +47,7 @@ namespace IXREZO.Tests
             Assert.Empty(objUser.SelectByIx(1, "BR").Rows);
             Assert.Equal("o'brien,somchai", Db.Column(objUser.SelectByIxDomain("HQ"), "LOGONNAME"));
             Assert.Equal("malee", Db.Column(objUser.SelectByIxUserno(3), "LOGONNAME"));
+            Assert.Equal(3, dtAll.Rows.Count);
             Assert.Equal("", objUser.strError);
         }
 
@@ -193,7 +194,7 @@ namespace IXREZO.Tests
             Assert.Equal(1, objSetup.Insert(7, "R7", "C", "S", true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, Db.Day));
             Assert.Equal(2, objSetup.Insert(8, "R8", "C", "S", false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, Db.Day));
             Assert.Equal(2, objSetup.SelectCount());
-            Assert.Equal(2, objSetup.SelectAll().Rows.Count);
+            DataTable dtAll = objSetup.SelectAll();
             Assert.Equal("8", Db.Column(objSetup.SelectAll(false, "", "R8", "PRINTREPORT", "", "N", "", ""), "USERNO"));
             Assert.Equal("R7", Db.Column(objSetup.SelectByPk(7), "PRINTREPORT"));
             Assert.Equal("R7", Db.Column(objSetup.SelectByPkUserno(7), "PRINTREPORT"));
@@ -201,6 +202,7 @@ namespace IXREZO.Tests
             Assert.Empty(objSetup.SelectByIx(1, 8).Rows);
             Assert.Equal("R8", Db.Column(objSetup.SelectByIxUserno(8), "PRINTREPORT"));
             Assert.Equal("R8", Db.Column(objSetup.SelectByIxRecno(2), "PRINTREPORT"));
+            Assert.Equal(2, dtAll.Rows.Count);
 
             Assert.True(objSetup.UpdateByPk("A", "C", "S", false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, Db.Day, 7));
             Assert.True(objSetup.UpdateByPkUserno("B", "C", "S", false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, Db.Day, 7));
