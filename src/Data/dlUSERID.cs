@@ -19,7 +19,6 @@ namespace IXREZO.Data
         /// The short update leaves the sign-on dates and session fields as they are.
         /// </summary>
         const string ShortUpdateColumns = "logonname, firstname, lastname, pwd, force, disable, lock, busy, countmissing, description, domain, zauthdate";
-        const string Menus = "menu01, menu02, menu03, menu04, menu05, menu06, menu07, menu08, menu09, menu10, menu11, menu12, menu13, menu14, menu15, menu16, menu17, menu18, menu19, menu20, menu21, menu22";
 
         public dlUSERID()
             : base("userid")
@@ -147,7 +146,7 @@ namespace IXREZO.Data
             return ExecuteTrans(new (string, object[])[]
             {
                 (InsertSql(strTable, ShortColumns), new object[] { strLogonname, strFirstname, strLastname, strPwd, bolForce, bolDisable, bolLock, bolBusy, strDescription, strDomain, dtZauthdate, 0 }),
-                ("INSERT INTO usersetup (userno, printreport, printcheque, printslip, " + Menus + ", zauthdate) SELECT userno, " + Placeholders("printreport, printcheque, printslip, " + Menus + ", zauthdate", 2) + " FROM userid WHERE logonname = $1",
+                ("INSERT INTO usersetup (userno, " + dlUSERSETUP.SettingsColumns + ") SELECT userno, " + Placeholders(dlUSERSETUP.SettingsColumns, 2) + " FROM userid WHERE logonname = $1",
                     new object[] { strLogonname, strPrintReport, strPrintCheque, strPrintSlip, bolMenu01, bolMenu02, bolMenu03, bolMenu04, bolMenu05, bolMenu06, bolMenu07, bolMenu08, bolMenu09, bolMenu10, bolMenu11, bolMenu12, bolMenu13, bolMenu14, bolMenu15, bolMenu16, bolMenu17, bolMenu18, bolMenu19, bolMenu20, bolMenu21, bolMenu22, dtZauthdate })
             });
         }
@@ -157,7 +156,7 @@ namespace IXREZO.Data
             return ExecuteTrans(new (string, object[])[]
             {
                 (UpdateSql(strTable, ShortUpdateColumns, "userno"), new object[] { strLogonname, strFirstname, strLastname, strPwd, bolForce, bolDisable, bolLock, bolBusy, intCountmissing, strDescription, strDomain, dtZauthdate, intKey1Userno }),
-                (UpdateSql("usersetup", Menus + ", zauthdate", "userno"), new object[] { bolMenu01, bolMenu02, bolMenu03, bolMenu04, bolMenu05, bolMenu06, bolMenu07, bolMenu08, bolMenu09, bolMenu10, bolMenu11, bolMenu12, bolMenu13, bolMenu14, bolMenu15, bolMenu16, bolMenu17, bolMenu18, bolMenu19, bolMenu20, bolMenu21, bolMenu22, dtZauthdate, intKey1Userno })
+                (UpdateSql("usersetup", dlUSERSETUP.Menus + ", zauthdate", "userno"), new object[] { bolMenu01, bolMenu02, bolMenu03, bolMenu04, bolMenu05, bolMenu06, bolMenu07, bolMenu08, bolMenu09, bolMenu10, bolMenu11, bolMenu12, bolMenu13, bolMenu14, bolMenu15, bolMenu16, bolMenu17, bolMenu18, bolMenu19, bolMenu20, bolMenu21, bolMenu22, dtZauthdate, intKey1Userno })
             });
         }
 
