@@ -132,8 +132,8 @@ namespace IXREZO.Business
             {
                 // The result is true or false as the data layer reports it. Zero rows matched and
                 // a failed update are told apart only by strError, if at all.
-                System.Boolean tmpUpdateByPk = objPAYINV.UpdateByPk( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
-                return tmpUpdateByPk;
+                bool blnResult = objPAYINV.UpdateByPk( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -143,8 +143,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByPk = objPAYINV.UpdateByPkInvno( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
-                return tmpUpdateByPk;
+                bool blnResult = objPAYINV.UpdateByPkInvno( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -154,8 +154,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByIx = objPAYINV.UpdateByIx( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
-                return tmpUpdateByIx;
+                bool blnResult = objPAYINV.UpdateByIx( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -165,8 +165,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByIx = objPAYINV.UpdateByIxInvno( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
-                return tmpUpdateByIx;
+                bool blnResult = objPAYINV.UpdateByIxInvno( intTxnno, strInvoiceno, decInvamount, dtInvdate, strInvdesc, strPono, decVatamount, decWhtamount, strPrintlanguage, intKey1Invno ); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -176,8 +176,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByPk = objPAYINV.DeleteByPk(intInvno); strError = objPAYINV.strError;
-                return tmpDeleteByPk;
+                bool blnResult = objPAYINV.DeleteByPk(intInvno); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -187,8 +187,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByPk = objPAYINV.DeleteByPkInvno(intInvno); strError = objPAYINV.strError;
-                return tmpDeleteByPk;
+                bool blnResult = objPAYINV.DeleteByPkInvno(intInvno); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -198,8 +198,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByIx = objPAYINV.DeleteByIx(intInvno); strError = objPAYINV.strError;
-                return tmpDeleteByIx;
+                bool blnResult = objPAYINV.DeleteByIx(intInvno); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -209,8 +209,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByIx = objPAYINV.DeleteByIxInvno(intInvno); strError = objPAYINV.strError;
-                return tmpDeleteByIx;
+                bool blnResult = objPAYINV.DeleteByIxInvno(intInvno); strError = objPAYINV.strError;
+                return blnResult;
             }
             catch { throw; }
         }

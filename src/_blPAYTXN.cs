@@ -129,8 +129,8 @@ namespace IXREZO.Business
             {
                 // A false result may come with text in strError. Callers should read strError
                 // after this returns, not before.
-                System.Boolean tmpUpdateByPk = objPAYTXN.UpdateByPk( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
-                return tmpUpdateByPk;
+                bool blnResult = objPAYTXN.UpdateByPk( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -140,8 +140,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByPk = objPAYTXN.UpdateByPkTxnno( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
-                return tmpUpdateByPk;
+                bool blnResult = objPAYTXN.UpdateByPkTxnno( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -151,8 +151,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByIx = objPAYTXN.UpdateByIx( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
-                return tmpUpdateByIx;
+                bool blnResult = objPAYTXN.UpdateByIx( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -162,8 +162,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpUpdateByIx = objPAYTXN.UpdateByIxTxnno( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
-                return tmpUpdateByIx;
+                bool blnResult = objPAYTXN.UpdateByIxTxnno( intBatchno, strProductcode, strPncode, strPntax, strPntaxType, strPnnameTh, strPnnameEn, strPnaddress1, strPnaddress2, strPnaddress3, strAltwhtname, strAltwhtaddress1, strAltwhtaddress2, strAltwhtaddress3, strPnemail, strPnfax, strPnmobile, strPnadvice, strPnbank, strPnacc, strPncharge, strPnlocation, strPndelivery, strPnexchangedocs, bolCrtpresent, bolInvpresent, bolWhtpresent, decPayamount, intWhttotal, decWhttotalamount, intInvtotal, decInvtotalamount, strCustref, strCustremark, strPaymenttypecode, strServicestype, strWhtrunno, strWhtseqno, strWhtsignatory, strWhtpaytype, strWhtremark, dtWhtdeductdate, strRemark, strZmaker, dtZmakedate, strZmakestatus, strZauthorizer, dtZauthdate, strZauthstatus, strPayType, bolSelectgen, intKey1Txnno ); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -173,8 +173,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByPk = objPAYTXN.DeleteByPk(intTxnno); strError = objPAYTXN.strError;
-                return tmpDeleteByPk;
+                bool blnResult = objPAYTXN.DeleteByPk(intTxnno); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -184,8 +184,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByPk = objPAYTXN.DeleteByPkTxnno(intTxnno); strError = objPAYTXN.strError;
-                return tmpDeleteByPk;
+                bool blnResult = objPAYTXN.DeleteByPkTxnno(intTxnno); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -195,8 +195,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByIx = objPAYTXN.DeleteByIx(intTxnno); strError = objPAYTXN.strError;
-                return tmpDeleteByIx;
+                bool blnResult = objPAYTXN.DeleteByIx(intTxnno); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
@@ -206,8 +206,8 @@ namespace IXREZO.Business
             strError = "";
             try
             {
-                System.Boolean tmpDeleteByIx = objPAYTXN.DeleteByIxTxnno(intTxnno); strError = objPAYTXN.strError;
-                return tmpDeleteByIx;
+                bool blnResult = objPAYTXN.DeleteByIxTxnno(intTxnno); strError = objPAYTXN.strError;
+                return blnResult;
             }
             catch { throw; }
         }
