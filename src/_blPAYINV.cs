@@ -34,7 +34,7 @@ namespace IXREZO.Business
         {
         }
         //--------------------------
-        private IXREZO.Data.dlPAYINV objPAYINV = new IXREZO.Data.dlPAYINV();
+        private dlPAYINV objPAYINV = new dlPAYINV();
 
         /// <summary>
         /// This returns whatever long the data layer's Insert yields. The business layer adds no

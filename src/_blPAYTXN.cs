@@ -32,7 +32,7 @@ namespace IXREZO.Business
         {
         }
         //--------------------------
-        private IXREZO.Data.dlPAYTXN objPAYTXN = new IXREZO.Data.dlPAYTXN();
+        private dlPAYTXN objPAYTXN = new dlPAYTXN();
 
         /// <summary>
         /// The long parameter list is forwarded in exactly this order to dlPAYTXN.Insert. When a

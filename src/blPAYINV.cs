@@ -12,7 +12,7 @@ namespace IXREZO.Business
     /// </summary>
     public class blPAYINV : _blPAYINV
     {
-        private IXREZO.Data.dlPAYINV objPAYINV = new IXREZO.Data.dlPAYINV();
+        private dlPAYINV objPAYINV = new dlPAYINV();
         DataTable blDataTable = new DataTable();
         public blPAYINV()
         {

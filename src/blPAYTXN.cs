@@ -11,7 +11,7 @@ namespace IXREZO.Business
     /// </summary>
     public class blPAYTXN : _blPAYTXN
     {
-        private IXREZO.Data.dlPAYTXN objPAYTXN = new IXREZO.Data.dlPAYTXN();
+        private dlPAYTXN objPAYTXN = new dlPAYTXN();
         DataTable blDataTable = new DataTable();
         public blPAYTXN()
         {
