@@ -1,5 +1,4 @@
 using System.Data;
-using System.Security.Cryptography;
 using IXREZO.Data;
 
 namespace IXREZO.Business
